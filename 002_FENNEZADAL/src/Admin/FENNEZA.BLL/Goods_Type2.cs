@@ -1,0 +1,64 @@
+namespace FENNEZA.BLL
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Data;
+
+    public class Goods_Type2
+    {
+        private readonly FENNEZA.DAL.Goods_Type2 dal = new FENNEZA.DAL.Goods_Type2();
+
+        public Goods_Type2()
+        {
+        }
+
+        public bool Add(FENNEZA.Model.Goods_Type2 model)
+        {
+            return this.dal.Add(model);
+        }
+
+        public bool Update(FENNEZA.Model.Goods_Type2 model)
+        {
+            return this.dal.Update(model);
+        }
+
+        public bool DeleteList(string GT2_IDlist)
+        {
+            return this.dal.DeleteList(GT2_IDlist);
+        }
+
+        public FENNEZA.Model.Goods_Type2 GetModel(string GT2_ID)
+        {
+            return this.dal.GetModel(GT2_ID);
+        }
+
+        public DataSet GetList(string strWhere)
+        {
+            return this.dal.GetList(strWhere);
+        }
+
+        public List<FENNEZA.Model.Goods_Type2> GetModelList(string strWhere)
+        {
+            DataSet set = this.dal.GetList(strWhere);
+            return this.DataTableToList(set.Tables[0]);
+        }
+
+        public List<FENNEZA.Model.Goods_Type2> DataTableToList(DataTable dt)
+        {
+            List<FENNEZA.Model.Goods_Type2> list = new List<FENNEZA.Model.Goods_Type2>();
+            int count = dt.Rows.Count;
+            if (count > 0)
+            {
+                for (int i = 0; i < count; i++)
+                {
+                    FENNEZA.Model.Goods_Type2 item = this.dal.DataRowToModel(dt.Rows[i]);
+                    if (item != null)
+                    {
+                        list.Add(item);
+                    }
+                }
+            }
+            return list;
+        }
+    }
+}
