@@ -2,11 +2,11 @@
 # Builds the site, starts it on a fresh database (./start.sh), runs the tests, and stops what it started.
 set -uo pipefail
 cd "$(dirname "$0")"
-dotnet build FENNEZA.csproj -nologo -v q || exit 1
+dotnet build tests -nologo -v q || exit 1   # builds FENNEZA.csproj too
 ./stop.sh
 rm -f run/FENNEZA.db
 ./start.sh || { ./stop.sh; exit 1; }
-dotnet test tests -nologo 2>&1 | tee run/test.log
+dotnet test tests --no-build -nologo 2>&1 | tee run/test.log
 rc=${PIPESTATUS[0]}
 ./stop.sh
 # the plain closing line: N passed, N failed
