@@ -1,0 +1,7 @@
+<%@ Page Language="C#" MasterPageFile="~/Admin.Master" AutoEventWireup="true" Inherits="FENNEZA.Admin.BusinessType.Add" %>
+<asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <h3>添加业务类型</h3>
+    <p>名称：<asp:TextBox ID="txtB_TypeName" runat="server" /></p>
+    <p><asp:Button ID="btnSave" runat="server" Text="保存" OnClick="btnSave_Click" />
+        <asp:Button ID="btnCancle" runat="server" Text="取消" OnClick="btnCancle_Click" /></p>
+</asp:Content>

@@ -1,0 +1,8 @@
+<%@ Page Language="C#" MasterPageFile="~/Admin.Master" AutoEventWireup="true" Inherits="FENNEZA.Admin.GoodsType1.Show" %>
+<asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <h3>一级商品分类</h3>
+    <p>编号：<asp:Label ID="lblGT1_ID" runat="server" /></p>
+    <p>名称：<asp:Label ID="lblGT1_Name" runat="server" /></p>
+    <p>业务类型编号：<asp:Label ID="lblB_TypeID" runat="server" /></p>
+    <p><a href="list.aspx">返回列表</a></p>
+</asp:Content>
