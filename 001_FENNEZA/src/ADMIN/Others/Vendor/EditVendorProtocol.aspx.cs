@@ -20,6 +20,7 @@ namespace FENNEZA.Admin.Others.Vendor
 		{
 			if (!this.Page.IsPostBack)
 			{
+				ShowInfo();
 			}
 		}
 		
@@ -59,10 +60,10 @@ namespace FENNEZA.Admin.Others.Vendor
 
             FENNEZA.Model.Vendor_Protocol model = null;
 
-            if (hfNew.Value == "N")
+            if (hfNew.Value == "Y")
             {
                 model = new FENNEZA.Model.Vendor_Protocol();
-                model.Ptl_ID = Ptl_ID;
+                model.Ptl_ID = Ptl_ID = DBParameter.GetGuid();
                 model.Context = Context;
                 model.Updated_Date = Updated_Date;
                 new FENNEZA.BLL.Vendor_Protocol().Add(model);
@@ -77,7 +78,7 @@ namespace FENNEZA.Admin.Others.Vendor
 
             
 			
-			MessageBox.ShowAndRedirect(this,"保存成功！", "ShowVendorProtocol.aspx?id='" + Ptl_ID + "'");
+			MessageBox.ShowAndRedirect(this,"保存成功！", "ShowVendorProtocol.aspx?id=" + Ptl_ID);
 		}
         #endregion
     }
