@@ -1,0 +1,17 @@
+<%@ Page Language="C#" MasterPageFile="~/Admin.Master" AutoEventWireup="true" Inherits="FENNEZA.Admin.CollectionList.List" %>
+<asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <p>收藏人：<asp:TextBox ID="txtKeyword" runat="server" />
+        <asp:Button ID="btnSearch" runat="server" Text="查询" OnClick="btnSearch_Click" /></p>
+    <asp:GridView ID="gridView" runat="server" DataKeyNames="Collection_ID" AutoGenerateColumns="false" AllowPaging="true" PageSize="10" OnPageIndexChanging="gridView_PageIndexChanging" OnRowCreated="gridView_OnRowCreated" OnRowDataBound="gridView_RowDataBound" OnRowDeleting="gridView_RowDeleting">
+        <Columns>
+            <asp:TemplateField HeaderText="选择"><ItemTemplate><asp:CheckBox ID="DeleteThis" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="CollectionBy" HeaderText="收藏人" />
+            <asp:BoundField DataField="CollectionType" HeaderText="收藏类型" />
+            <asp:BoundField DataField="CollectionTo" HeaderText="收藏对象" />
+            <asp:BoundField DataField="Collection_Date" HeaderText="收藏时间" />
+            <asp:HyperLinkField HeaderText="详细" Text="详细" DataNavigateUrlFields="Collection_ID" DataNavigateUrlFormatString="Show.aspx?id={0}" />
+            <asp:TemplateField HeaderText="删除"><ItemTemplate><asp:LinkButton ID="LinkButton1" runat="server" CommandName="Delete">删除</asp:LinkButton></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <p><asp:Button ID="btnDelete" runat="server" Text="删除选中" OnClick="btnDelete_Click" /></p>
+</asp:Content>
