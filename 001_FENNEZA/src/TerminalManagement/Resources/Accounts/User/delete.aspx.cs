@@ -9,6 +9,8 @@ namespace FENNEZA.Admin.Accounts.User
 {
     public class delete : System.Web.UI.Page
     {
+        protected System.Web.UI.HtmlControls.HtmlForm form1;
+
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!this.Page.IsPostBack)
