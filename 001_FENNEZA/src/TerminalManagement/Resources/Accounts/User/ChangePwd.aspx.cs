@@ -25,7 +25,7 @@ namespace FENNEZA.Admin.Accounts.User
         protected void btnSave_Click(object sender, EventArgs e)
         {
             string error = "";
-            if (Common.UserInfo.User.UserPwd != this.txtOldPwd.Text)
+            if (Account.GetSingleUser(Common.UserInfo.User.UserID).UserPwd != this.txtOldPwd.Text)
             {
                 error += "原密码错误！\\n";
             }
