@@ -4,21 +4,13 @@ using System.Text.RegularExpressions;
 using Bratavan.Permission.Functions;
 using Bratavan.Permission.Model;
 using Xunit;
+using static FENNEZA.Tests.Browser;
 
 namespace FENNEZA.Tests
 {
     /// <summary>Jobs 1-12: sign-in, home and menus, sign-out, operators, own profile and password, roles.</summary>
     public class AccountsTests
     {
-        private static string Uid() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
-
-        private static Dictionary<string, string> F(params string[] kv)
-        {
-            var d = new Dictionary<string, string>();
-            for (int i = 0; i < kv.Length; i += 2) d[kv[i]] = kv[i + 1];
-            return d;
-        }
-
         private static Dictionary<string, string> UserFields(string name, string pwd, string trueName, string sex, string phone, string email)
         {
             return F("txtUserName", name, "txtUserPwd", pwd, "txtTrueName", trueName, "ddlSex", sex, "txtPhone", phone, "txtEmail", email);

@@ -20,6 +20,17 @@ namespace FENNEZA.Tests
         public string Html = "";
         public string Url = "";
 
+        /// <summary>A short unique tag for the names a test creates.</summary>
+        public static string Uid() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        /// <summary>Form fields from pairs: F("txtName", "a", "txtUnit", "b").</summary>
+        public static Dictionary<string, string> F(params string[] kv)
+        {
+            var d = new Dictionary<string, string>();
+            for (int i = 0; i < kv.Length; i += 2) d[kv[i]] = kv[i + 1];
+            return d;
+        }
+
         public static Browser SignIn(string name = "admin", string pwd = "admin")
         {
             Browser b = new Browser();

@@ -3,21 +3,13 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using FENNEZA.DBUtility;
 using Xunit;
+using static FENNEZA.Tests.Browser;
 
 namespace FENNEZA.Tests
 {
     /// <summary>Jobs 18-24: the business data pages. Rows the mobile app writes are inserted here, then handled through the pages.</summary>
     public class BusinessDataTests
     {
-        private static string U() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
-
-        private static Dictionary<string, string> F(params string[] kv)
-        {
-            var d = new Dictionary<string, string>();
-            for (int i = 0; i < kv.Length; i += 2) d[kv[i]] = kv[i + 1];
-            return d;
-        }
-
         /// <summary>Inserts two rows (values lists), the first the search finds, the second not.</summary>
         private static void Insert(string table, string cols, string hit, string miss)
         {
@@ -49,7 +41,7 @@ namespace FENNEZA.Tests
         [Fact]
         public void AppUsers_ListSearchDelete()
         {
-            string u = U();
+            string u = Uid();
             foreach (string n in new[] { "hit", "miss" })
             {
                 new DAL.UserList().Add(new Model.UserList { User_ID = n + "-" + u, User_Name = n + u, User_Phone = "138" + u, User_Money = 5, Created_Date = DateTime.Now });
@@ -60,7 +52,7 @@ namespace FENNEZA.Tests
         [Fact]
         public void Collections_ListSearchShowDelete()
         {
-            string u = U();
+            string u = Uid();
             Insert("Collection_List", "Collection_ID,CollectionBy,CollectionType,CollectionTo,Collection_Date",
                 "'c" + u + "','hit" + u + "',1,'goods" + u + "','2024-05-01 10:00:00'", "'d" + u + "','miss" + u + "',2,'x','2024-05-01 10:00:00'");
             string html = Show("/CollectionList/Show.aspx?id=c" + u);
@@ -72,7 +64,7 @@ namespace FENNEZA.Tests
         [Fact]
         public void Comments_ListSearchShowDelete()
         {
-            string u = U();
+            string u = Uid();
             Insert("Comment_List", "Comment_ID,CommentBy,Comment_Context,ScoreValue,Comment_Type,Comment_Date,CommentTo,Reply_Context",
                 "'c" + u + "','user" + u + "','hit" + u + "',4.5,1,'2024-05-01 10:00:00','goods1','reply" + u + "'", "'d" + u + "','u2','miss" + u + "',3,1,null,'g2',null");
             string html = Show("/Comment/Show.aspx?id=c" + u);
@@ -85,7 +77,7 @@ namespace FENNEZA.Tests
         [Fact]
         public void FeedBack_ListSearchShowDelete()
         {
-            string u = U();
+            string u = Uid();
             Insert("FeedBack", "FB_ID,User_ID,Context,FB_Date",
                 "'f" + u + "','hit" + u + "','slow" + u + "','2024-05-01 10:00:00'", "'g" + u + "','miss" + u + "','x',null");
             string html = Show("/FeedBack/Show.aspx?id=f" + u);
@@ -97,7 +89,7 @@ namespace FENNEZA.Tests
         [Fact]
         public void Orders_ListSearchByCodeShowDelete()
         {
-            string u = U();
+            string u = Uid();
             Insert("Order_List", "Order_ID,Buyer,Vendor_ID,Order_Code,Created_Date,Delivery_Name,Delivery_Address,Pay_Type,Order_Status,Goods_Money,Delivery_Money",
                 "'o" + u + "','buyer" + u + "','v1','hit" + u + "','2024-05-01 10:00:00','李四','addr" + u + "',1,2,88.5,6",
                 "'p" + u + "','b2','v1','miss" + u + "',null,null,null,null,null,null,null");
@@ -111,7 +103,7 @@ namespace FENNEZA.Tests
         [Fact]
         public void AppVersions_AddListSearchModifyShowDelete()
         {
-            string u = U(), id = "v" + u;
+            string u = Uid(), id = "v" + u;
             var b = Browser.SignIn();
             b.Get("/Others/APP/APPVersionList.aspx");
             Assert.Contains("add.aspx", b.Html);
@@ -146,7 +138,7 @@ namespace FENNEZA.Tests
         public void VendorProtocol_FirstSaveCreates_LaterSaveUpdates_Shown()
         {
             DbHelperSQL.ExecuteSql("delete from Vendor_Protocol");
-            string u = U();
+            string u = Uid();
             var b = Browser.SignIn();
             string id = SaveProtocol(b, "first " + u);
             Assert.NotEqual("", id);
@@ -160,7 +152,7 @@ namespace FENNEZA.Tests
         [Fact]
         public void EmptyVersionNumberPathOrProtocol_AreRefused()
         {
-            string u = U();
+            string u = Uid();
             var b = Browser.SignIn();
             b.Get("/Others/APP/add.aspx");
             b.Click("btnSave", F("txtVer_ID", "e" + u, "txtVersion_Number", " ", "txtDownLoad_Path", "p"));

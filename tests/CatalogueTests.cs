@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
+using static FENNEZA.Tests.Browser;
 
 namespace FENNEZA.Tests
 {
@@ -10,15 +11,6 @@ namespace FENNEZA.Tests
     public class CatalogueTests
     {
         private static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==");
-
-        private static string U() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
-
-        private static Dictionary<string, string> F(params string[] kv)
-        {
-            var d = new Dictionary<string, string>();
-            for (int i = 0; i < kv.Length; i += 2) d[kv[i]] = kv[i + 1];
-            return d;
-        }
 
         private static string Bt(string name)
         {
@@ -69,7 +61,7 @@ namespace FENNEZA.Tests
         public void BusinessTypes()
         {
             var b = Browser.SignIn();
-            string name = "BT" + U(), other = Bt("BO" + U());
+            string name = "BT" + Uid(), other = Bt("BO" + Uid());
             b.Get("/BusinessType/add.aspx");
             b.Click("btnSave", F("txtB_TypeName", name));
             Assert.Contains("保存成功", b.Html);
@@ -91,7 +83,7 @@ namespace FENNEZA.Tests
         public void GoodsCategoriesLevel1()
         {
             var b = Browser.SignIn();
-            string u = U(), name = "GA" + u, bt = Bt("业务" + u), bt2 = Bt("业务2" + u);
+            string u = Uid(), name = "GA" + u, bt = Bt("业务" + u), bt2 = Bt("业务2" + u);
             Gt1("GO" + u, bt);
             b.Get("/GoodsType1/add.aspx");
             Assert.Contains("业务2" + u, b.Html);
@@ -115,7 +107,7 @@ namespace FENNEZA.Tests
         public void GoodsCategoriesLevel2()
         {
             var b = Browser.SignIn();
-            string u = U(), name = "GB" + u, bt = Bt("业务" + u), g1 = Gt1("一级" + u, bt), g1b = Gt1("一级b" + u, bt);
+            string u = Uid(), name = "GB" + u, bt = Bt("业务" + u), g1 = Gt1("一级" + u, bt), g1b = Gt1("一级b" + u, bt);
             Gt2("GO" + u, g1);
             b.Get("/GoodsType2/add.aspx");
             Assert.Contains("一级b" + u, b.Html);
@@ -139,7 +131,7 @@ namespace FENNEZA.Tests
         public void Goods()
         {
             var b = Browser.SignIn();
-            string u = U(), name = "GD" + u, bt = Bt("业务" + u), g1 = Gt1("一级" + u, bt), g2 = Gt2("二级" + u, g1), g2b = Gt2("二级b" + u, g1);
+            string u = Uid(), name = "GD" + u, bt = Bt("业务" + u), g1 = Gt1("一级" + u, bt), g2 = Gt2("二级" + u, g1), g2b = Gt2("二级b" + u, g1);
             Gt1("别的一级" + u, Bt("别的" + u));
             new BLL.Goods_List().Add(new Model.Goods_List { Goods_ID = Guid.NewGuid().ToString(), GT1_ID = g1, GT2_ID = g2, GT3_ID = "", GT4_ID = "", Goods_Name = "GO" + u, Goods_Image = "", Goods_Description = "", Goods_Unit = "个" });
 
