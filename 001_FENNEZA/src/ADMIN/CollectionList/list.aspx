@@ -10,7 +10,7 @@
             <asp:BoundField DataField="CollectionTo" HeaderText="收藏对象" />
             <asp:BoundField DataField="Collection_Date" HeaderText="收藏时间" />
             <asp:HyperLinkField HeaderText="详细" Text="详细" DataNavigateUrlFields="Collection_ID" DataNavigateUrlFormatString="Show.aspx?id={0}" />
-            <asp:TemplateField HeaderText="删除"><ItemTemplate><asp:LinkButton ID="LinkButton1" runat="server" CommandName="Delete">删除</asp:LinkButton></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="LinkButton1" runat="server" CommandName="Delete" Visible="false">删除</asp:LinkButton></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <p><asp:Button ID="btnDelete" runat="server" Text="删除选中" OnClick="btnDelete_Click" /></p>

@@ -9,7 +9,7 @@
             <asp:BoundField DataField="Context" HeaderText="反馈内容" />
             <asp:BoundField DataField="FB_Date" HeaderText="反馈时间" />
             <asp:HyperLinkField HeaderText="详细" Text="详细" DataNavigateUrlFields="FB_ID" DataNavigateUrlFormatString="Show.aspx?id={0}" />
-            <asp:TemplateField HeaderText="删除"><ItemTemplate><asp:LinkButton ID="LinkButton1" runat="server" CommandName="Delete">删除</asp:LinkButton></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="LinkButton1" runat="server" CommandName="Delete" Visible="false">删除</asp:LinkButton></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <p><asp:Button ID="btnDelete" runat="server" Text="删除选中" OnClick="btnDelete_Click" /></p>

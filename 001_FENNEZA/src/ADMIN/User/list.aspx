@@ -11,7 +11,7 @@
             <asp:BoundField DataField="User_TrueName" HeaderText="姓名" />
             <asp:BoundField DataField="User_Money" HeaderText="余额" />
             <asp:BoundField DataField="Created_Date" HeaderText="注册时间" />
-            <asp:TemplateField HeaderText="删除"><ItemTemplate><asp:LinkButton ID="LinkButton1" runat="server" CommandName="Delete">删除</asp:LinkButton></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="LinkButton1" runat="server" CommandName="Delete" Visible="false">删除</asp:LinkButton></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <p><asp:Button ID="btnDelete" runat="server" Text="删除选中" OnClick="btnDelete_Click" /></p>

@@ -11,7 +11,7 @@
             <asp:BoundField DataField="Description" HeaderText="描述" />
             <asp:HyperLinkField HeaderText="详细" Text="详细" DataNavigateUrlFields="RoleID" DataNavigateUrlFormatString="Show.aspx?roleID={0}" />
             <asp:HyperLinkField HeaderText="编辑" Text="编辑" DataNavigateUrlFields="RoleID" DataNavigateUrlFormatString="Modify.aspx?roleID={0}" />
-            <asp:TemplateField HeaderText="删除"><ItemTemplate><asp:LinkButton ID="LinkButton1" runat="server" CommandName="Delete">删除</asp:LinkButton></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="LinkButton1" runat="server" CommandName="Delete" Visible="false">删除</asp:LinkButton></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <p><asp:Button ID="btnDelete" runat="server" Text="删除选中" OnClick="btnDelete_Click" /></p>
