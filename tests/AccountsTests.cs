@@ -19,7 +19,7 @@ namespace FENNEZA.Tests
         private static account_userlist NewUser(string pwd = "pw1")
         {
             string name = "op" + Uid();
-            var u = new account_userlist { UserID = Guid.NewGuid().ToString(), UserName = name, UserPwd = pwd, TrueName = "李四", Sex = "男", Phone = "13800001111", Email = name + "@x.com", UserType = 1 };
+            var u = new account_userlist { UserID = Guid.NewGuid().ToString(), UserName = name, UserPwd = pwd, TrueName = "李四", Sex = "男", Phone = "13800001111", Email = name + "@x.com", UserType = 2 };
             Account.AddUser(u);
             return u;
         }
@@ -57,6 +57,43 @@ namespace FENNEZA.Tests
             b.PostBack("ctl00$lb1");
             Assert.Contains("/BusinessType/list.aspx", b.Html);
             Assert.DoesNotContain("/Accounts/User/list.aspx", b.Html);
+        }
+
+        [Fact]
+        public void TwoSessions_KeepTheirOwnOperatorAndMenu()
+        {
+            Browser admin = Browser.SignIn();
+            admin.PostBack("ctl00$lb0");
+            Browser other = Browser.SignIn("admin", "admin");
+            other.PostBack("ctl00$lb1");
+            var u = NewUser();
+            Browser.SignIn(u.UserName, u.UserPwd);
+            admin.Get("/index.aspx");
+            Assert.Contains("欢迎您，admin", admin.Html);
+            Assert.Contains("/Accounts/User/list.aspx", admin.Html);
+            Assert.DoesNotContain("/BusinessType/list.aspx", admin.Html);
+            Browser fresh = new Browser();
+            fresh.Get("/index.aspx");
+            Assert.True(EndsWith(fresh, "/Login.aspx"));
+        }
+
+        [Fact]
+        public void TopMenuWithUrl_ShowsChildrenThenGoesThere()
+        {
+            string u = Uid(), top = "t" + u;
+            Account.AddMenu(new account_nodeslist { NodeID = top, Text = "报表" + u, ParentID = "", OrderID = 0, Url = "/Order/list.aspx", Target = "" });
+            Account.AddMenu(new account_nodeslist { NodeID = "c" + u, Text = "子项" + u, ParentID = top, OrderID = 1, Url = "/FeedBack/list.aspx", Target = "" });
+            var r = NewRole("mu" + u);
+            Account.SetRoleMenus(new List<account_rolenodes> { new account_rolenodes { RoleID = r.RoleID, NodeID = top }, new account_rolenodes { RoleID = r.RoleID, NodeID = "c" + u } });
+            var op = NewUser();
+            Account.SetUserRoles(new List<account_userroles> { new account_userroles { UserID = op.UserID, RoleID = r.RoleID } });
+            Browser b = Browser.SignIn(op.UserName, op.UserPwd);
+            // as the link's script does: a PostBackUrl posts the form to that page
+            Match url = Regex.Match(System.Net.WebUtility.HtmlDecode(b.Html), "WebForm_DoPostback\\(\"ctl00\\$lb0\",\"\",\"([^\"]+)\"");
+            if (url.Success) b.Html = Regex.Replace(b.Html, "(<form[^>]*action=\")[^\"]*", "${1}" + url.Groups[1].Value);
+            b.PostBack("ctl00$lb0");
+            Assert.True(EndsWith(b, "/Order/list.aspx"));
+            Assert.Contains("子项" + u, b.Html);
         }
 
         [Fact]
@@ -134,11 +171,16 @@ namespace FENNEZA.Tests
         [Fact]
         public void ModifyOperator_ShowsAndSaves()
         {
-            var u = NewUser();
+            var u = NewUser("pw" + Uid());
             Browser b = Browser.SignIn();
             b.Get("/Accounts/User/Modify.aspx?UserID=" + u.UserID);
             Assert.Contains(u.UserName, b.Html);
             Assert.Contains(u.Email, b.Html);
+            Assert.DoesNotContain(u.UserPwd, b.Html);
+            b.Click("btnSave", UserFields(u.UserName, "", u.TrueName, u.Sex, u.Phone, u.Email));
+            Assert.Contains("保存成功！", b.Html);
+            Assert.Equal(u.UserPwd, Account.GetSingleUser(u.UserID).UserPwd);
+            b.Get("/Accounts/User/Modify.aspx?UserID=" + u.UserID);
             b.Click("btnSave", UserFields(u.UserName + "m", "pw2", "赵六", "女", "13700002222", "m@x.com"));
             Assert.Contains("保存成功！", b.Html);
             var m = Account.GetSingleUser(u.UserID);
@@ -147,6 +189,7 @@ namespace FENNEZA.Tests
             Assert.Equal("赵六", m.TrueName);
             Assert.Equal("女", m.Sex);
             Assert.Equal("13700002222", m.Phone);
+            Assert.Equal(2, m.UserType);
         }
 
         [Fact]
@@ -172,19 +215,21 @@ namespace FENNEZA.Tests
         [Fact]
         public void OwnProfile_ShowAndModify()
         {
-            var u = NewUser();
+            var u = NewUser("pw" + Uid());
             Browser b = Browser.SignIn(u.UserName, u.UserPwd);
             b.Get("/Accounts/User/ShowSelf.aspx");
             Assert.Contains(u.UserName, b.Html);
             Assert.Contains(u.Email, b.Html);
             b.Get("/Accounts/User/ModifySelf.aspx");
             Assert.Contains(u.Phone, b.Html);
+            Assert.DoesNotContain(u.UserPwd, b.Html);
             b.Click("btnSave", UserFields(u.UserName, u.UserPwd, "孙七", "女", "13600003333", u.Email));
             Assert.Contains("保存成功！", b.Html);
             Assert.Contains("Show.aspx?UserID=" + u.UserID, b.Html);
             var m = Account.GetSingleUser(u.UserID);
             Assert.Equal("孙七", m.TrueName);
             Assert.Equal("13600003333", m.Phone);
+            Assert.Equal(2, m.UserType);
             b.Get("/Accounts/User/ShowSelf.aspx");
             Assert.Contains("孙七", b.Html);
             b.Get("/relogin.aspx");

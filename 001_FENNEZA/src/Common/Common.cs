@@ -47,7 +47,7 @@ namespace FENNEZA.Admin
         {
             get
             {
-                string cacheKey = "DALROVIK-UserInfo";
+                string cacheKey = "DALROVIK-UserInfo" + HttpContext.Current.Session.SessionID;
                 object objModel =  DataCache.GetCache(cacheKey);
                 //首先取出该Key,增加使用判断Session["UserInfo"] 是否有值,防止session丢失,服务器无法读取
                 //问题:服务器重启或更新dll,会造成读取不到session,需要重新登录,客户体验不好
@@ -78,7 +78,7 @@ namespace FENNEZA.Admin
             set
             {
                 HttpContext.Current.Session["UserInfo"] = value;
-                string cacheKey = "DALROVIK-UserInfo";
+                string cacheKey = "DALROVIK-UserInfo" + HttpContext.Current.Session.SessionID;
                 DataCache.SetCache(cacheKey, value, DateTime.Now.AddMinutes(180), TimeSpan.Zero);
             }
         }
@@ -87,7 +87,7 @@ namespace FENNEZA.Admin
         {
             get
             {
-                string cacheKey = "DALROVIK-SelectedNodeID";
+                string cacheKey = "DALROVIK-SelectedNodeID" + HttpContext.Current.Session.SessionID;
                 object objModel = DataCache.GetCache(cacheKey);
                 //首先取出该Key,增加使用判断Session["SelectedNodeID"] 是否有值,防止session丢失,服务器无法读取
                 //问题:服务器重启或更新dll,会造成读取不到session,需要重新登录,客户体验不好
@@ -117,7 +117,7 @@ namespace FENNEZA.Admin
             set
             {
                 HttpContext.Current.Session["SelectedNodeID"] = value;
-                string cacheKey = "DALROVIK-SelectedNodeID";
+                string cacheKey = "DALROVIK-SelectedNodeID" + HttpContext.Current.Session.SessionID;
                 DataCache.SetCache(cacheKey, value, DateTime.Now.AddMinutes(180), TimeSpan.Zero);
             }
         }

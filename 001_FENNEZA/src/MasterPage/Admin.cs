@@ -50,7 +50,7 @@ namespace FENNEZA.Admin
                 var lb = new LinkButton();
                 lb.ID = "lb" + i.ToString();
                 lb.Text = node.Text;
-                lb.PostBackUrl = node.Url;
+                lb.CommandArgument = node.Url;//点击后先记下选中的菜单,再跳转
                 lb.Attributes.Add("NodeID", node.NodeID);
                 lb.Click += new EventHandler(TopMenu_Click);
                 divTopMenu.Controls.Add(lb);
@@ -94,6 +94,10 @@ namespace FENNEZA.Admin
             Common.SelectedNodeID = nodeID;
 
             LoadSubMenu();
+            if (!string.IsNullOrEmpty(lb.CommandArgument))
+            {
+                Response.Redirect(lb.CommandArgument.Replace("\\", "/"));
+            }
         }
 
         protected void lblLogout_Click(object sender, EventArgs e)

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Admin.Master" AutoEventWireup="true" Inherits="FENNEZA.Admin.Accounts.User.Modify" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <p>用 户 名：<asp:TextBox ID="txtUserName" runat="server" /></p>
-    <p>密　　码：<asp:TextBox ID="txtUserPwd" runat="server" /></p>
+    <p>密　　码：<asp:TextBox ID="txtUserPwd" runat="server" TextMode="Password" />（留空则不修改）</p>
     <p>真实姓名：<asp:TextBox ID="txtTrueName" runat="server" /></p>
     <p>性　　别：<asp:DropDownList ID="ddlSex" runat="server">
         <asp:ListItem Value="男">男</asp:ListItem>

@@ -47,7 +47,6 @@ namespace FENNEZA.Admin.Accounts.User
         {
             account_userlist model = Account.GetSingleUser(UserID);
             this.txtUserName.Text = model.UserName;
-            this.txtUserPwd.Text = model.UserPwd;
             this.txtTrueName.Text = model.TrueName;
             this.ddlSex.SelectedValue = model.Sex;
             this.txtPhone.Text = model.Phone;
@@ -59,10 +58,6 @@ namespace FENNEZA.Admin.Accounts.User
             if (txtUserName.Text.Trim().Length == 0)
             {
                 error += "用户名不能为空！\\n";
-            }
-            if (txtUserPwd.Text.Trim().Length == 0)
-            {
-                error += "密码不能为空！\\n";
             }
             if (txtTrueName.Text.Trim().Length == 0)
             {
@@ -88,16 +83,17 @@ namespace FENNEZA.Admin.Accounts.User
                 string Sex=this.ddlSex.SelectedValue;
                 string Phone=this.txtPhone.Text;
                 string Email=this.txtEmail.Text;
-                int UserType = 1;
                 account_userlist model = Account.GetSingleUser(UserID);
                 model.UserID = UserID;
                 model.UserName = UserName;
-                model.UserPwd = UserPwd;
+                if (UserPwd.Trim().Length > 0)//密码留空则不修改
+                {
+                    model.UserPwd = UserPwd;
+                }
                 model.TrueName = TrueName;
                 model.Sex = Sex;
                 model.Phone = Phone;
                 model.Email = Email;
-                model.UserType = UserType;
                 Account.UpdateUser(model);
                 FENNEZA.Utility.MessageBox.ShowAndRedirect(this, "保存成功！", "Show.aspx?UserID=" + UserID);
             }

@@ -32,6 +32,11 @@ namespace FENNEZA.Admin.Accounts.User
         private void ShowInfo(string UserID)
         {
             account_userlist model = Account.GetSingleUser(UserID);
+            if (model == null)
+            {
+                Response.Write("传入不正确");
+                Response.End();
+            }
             this.lblUserName.Text = model.UserName;
             this.lblTrueName.Text = model.TrueName;
             this.lblSex.Text = model.Sex;
