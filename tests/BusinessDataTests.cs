@@ -66,10 +66,10 @@ namespace FENNEZA.Tests
         {
             string u = Uid();
             Insert("Comment_List", "Comment_ID,CommentBy,Comment_Context,ScoreValue,Comment_Type,Comment_Date,CommentTo,Reply_Context",
-                "'c" + u + "','user" + u + "','hit" + u + "',4.5,1,'2024-05-01 10:00:00','goods1','reply" + u + "'", "'d" + u + "','u2','miss" + u + "',3,1,null,'g2',null");
+                "'c" + u + "','user" + u + "','hit" + u + "',4.5,1,'2024-05-01 10:00:00','goods1','<b>reply" + u + "</b>'", "'d" + u + "','u2','miss" + u + "',3,1,null,'g2',null");
             string html = Show("/Comment/Show.aspx?id=c" + u);
             Assert.Contains("user" + u, html);
-            Assert.Contains("reply" + u, html);
+            Assert.Contains("&lt;b&gt;reply" + u, html);
             Assert.Contains("4.5", html);
             ListSearchDelete("/Comment/list.aspx", "txtKeyword", "hit" + u, "miss" + u, "Show.aspx?id=c" + u);
         }
@@ -143,6 +143,7 @@ namespace FENNEZA.Tests
             string id = SaveProtocol(b, "first " + u);
             Assert.NotEqual("", id);
             Assert.Contains("first " + u, b.Get("/Others/Vendor/ShowVendorProtocol.aspx?id=" + id));
+            Assert.Contains(">first " + u + "</textarea>", b.Get("/Others/Vendor/EditVendorProtocol.aspx"));
 
             Assert.Equal(id, SaveProtocol(b, "second " + u));
             Assert.Contains("second " + u, b.Get("/Others/Vendor/ShowVendorProtocol.aspx?id=" + id));

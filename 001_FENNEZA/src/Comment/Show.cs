@@ -41,12 +41,12 @@ namespace FENNEZA.Admin.Comment
             FENNEZA.Model.Comment_List model = bll.GetModel(Comment_ID);
             this.lblComment_ID.Text = model.Comment_ID;
             this.lblCommentBy.Text = model.CommentBy;
-            this.lblComment_Context.Text = model.Comment_Context;
+            this.lblComment_Context.Text = Server.HtmlEncode(model.Comment_Context);
             this.lblScoreValue.Text = model.ScoreValue.ToString();
             this.lblComment_Type.Text = model.Comment_Type.ToString();
             this.lblComment_Date.Text = model.Comment_Date.ToString();
             this.lblCommentTo.Text = model.CommentTo;
-            this.lblReply_Context.Text = model.Reply_Context;
+            this.lblReply_Context.Text = Server.HtmlEncode(model.Reply_Context);
             this.lblReply_Date.Text = model.Reply_Date.ToString();
         }
     }

@@ -36,7 +36,7 @@ namespace FENNEZA.Admin.FeedBack
             FENNEZA.Model.FeedBack model = bll.GetModel(FB_ID);
             this.lblFB_ID.Text = model.FB_ID;
             this.lblUser_ID.Text = model.User_ID;
-            this.lblContext.Text = model.Context;
+            this.lblContext.Text = Server.HtmlEncode(model.Context);
             this.lblFB_Date.Text = model.FB_Date.ToString();
         }
     }

@@ -61,9 +61,9 @@ namespace FENNEZA.Admin.Order
             this.lblOrder_Code.Text = model.Order_Code;
             this.lblCreated_Date.Text = model.Created_Date.ToString();
             this.lblDelivery_Type.Text = model.Delivery_Type.ToString();
-            this.lblDelivery_Name.Text = model.Delivery_Name;
-            this.lblDelivery_Phone.Text = model.Delivery_Phone;
-            this.lblDelivery_Address.Text = model.Delivery_Address;
+            this.lblDelivery_Name.Text = Server.HtmlEncode(model.Delivery_Name);
+            this.lblDelivery_Phone.Text = Server.HtmlEncode(model.Delivery_Phone);
+            this.lblDelivery_Address.Text = Server.HtmlEncode(model.Delivery_Address);
             this.lblReceive_PreReceiveDateTimeFrom.Text = model.Receive_PreReceiveDateTimeFrom.ToString();
             this.lblReceive_PreReceiveDateTimeTo.Text = model.Receive_PreReceiveDateTimeTo.ToString();
             this.lblVender_GetGoodsDateFrom.Text = model.Vender_GetGoodsDateFrom.ToString();

@@ -36,6 +36,7 @@ namespace FENNEZA.Admin.Others.Vendor
             else
             {
                 this.lblPtl_ID.Text = ptls[0].Ptl_ID;
+                this.txtInfo.Value = ptls[0].Context;
                 hfNew.Value = "N";
             }
 
