@@ -20,7 +20,7 @@ namespace FENNEZA.Tests
             var ids = new List<string>();
             for (int i = 0; i < 3; i++)
             {
-                var m = new Model.Transaction_records { TR_ID = NewId(), User_ID = "u1", Tr_code = code, Tr_Money = 12.5m + i, Tr_State = i, Created_Date = new DateTime(2026, 1, 2, 3, 4, 5), OrderNumber = "O" + i };
+                var m = new Model.Transaction_records { TR_ID = NewId() + (i == 2 ? "'s" : ""), User_ID = "u1", Tr_code = code, Tr_Money = 12.5m + i, Tr_State = i, Created_Date = new DateTime(2026, 1, 2, 3, 4, 5), OrderNumber = "O" + i };
                 Assert.True(dal.Add(m));
                 ids.Add(m.TR_ID);
             }
@@ -43,7 +43,7 @@ namespace FENNEZA.Tests
 
             Assert.True(dal.Delete(ids[0]));
             Assert.False(dal.Exists(ids[0]));
-            Assert.True(dal.DeleteList("'" + ids[1] + "','" + ids[2] + "'"));
+            Assert.True(dal.DeleteList("'" + ids[1] + "','" + ids[2].Replace("'", "''") + "'"));   // the list pages' quoted, escaped form
             Assert.Equal(0, dal.GetRecordCount(where));
         }
 

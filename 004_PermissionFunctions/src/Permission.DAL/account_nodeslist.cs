@@ -65,8 +65,10 @@ namespace Bratavan.Permission.DAL
         /// </summary>
         public bool DeleteList(string NodeIDlist)
         {
-            DbHelperSQL.ExecuteSql("delete from account_rolenodes where NodeID in (" + NodeIDlist + ")  ");
-            return DbHelperSQL.ExecuteSql("delete from account_nodeslist where NodeID in (" + NodeIDlist + ")  ") > 0;
+            SqlParameter[] parameters;
+            string ids = DbHelperSQL.InParameters(NodeIDlist, out parameters);
+            DbHelperSQL.ExecuteSql("delete from account_rolenodes where NodeID in (" + ids + ")  ", parameters);
+            return DbHelperSQL.ExecuteSql("delete from account_nodeslist where NodeID in (" + ids + ")  ", parameters) > 0;
         }
 
         public Model.account_nodeslist GetModel(string NodeID)

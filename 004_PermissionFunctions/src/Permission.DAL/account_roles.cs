@@ -53,9 +53,11 @@ namespace Bratavan.Permission.DAL
         /// </summary>
         public bool DeleteList(string RoleIDlist)
         {
-            DbHelperSQL.ExecuteSql("delete from account_rolenodes where RoleID in (" + RoleIDlist + ")  ");
-            DbHelperSQL.ExecuteSql("delete from account_userroles where RoleID in (" + RoleIDlist + ")  ");
-            return DbHelperSQL.ExecuteSql("delete from account_roles where RoleID in (" + RoleIDlist + ")  ") > 0;
+            SqlParameter[] parameters;
+            string ids = DbHelperSQL.InParameters(RoleIDlist, out parameters);
+            DbHelperSQL.ExecuteSql("delete from account_rolenodes where RoleID in (" + ids + ")  ", parameters);
+            DbHelperSQL.ExecuteSql("delete from account_userroles where RoleID in (" + ids + ")  ", parameters);
+            return DbHelperSQL.ExecuteSql("delete from account_roles where RoleID in (" + ids + ")  ", parameters) > 0;
         }
 
         public Model.account_roles GetModel(string RoleID)

@@ -83,8 +83,10 @@ namespace Bratavan.Permission.DAL
         /// </summary>
         public bool DeleteList(string UserIDlist)
         {
-            DbHelperSQL.ExecuteSql("delete from account_userroles where UserID in (" + UserIDlist + ")  ");
-            return DbHelperSQL.ExecuteSql("delete from account_userlist where UserID in (" + UserIDlist + ")  ") > 0;
+            SqlParameter[] parameters;
+            string ids = DbHelperSQL.InParameters(UserIDlist, out parameters);
+            DbHelperSQL.ExecuteSql("delete from account_userroles where UserID in (" + ids + ")  ", parameters);
+            return DbHelperSQL.ExecuteSql("delete from account_userlist where UserID in (" + ids + ")  ", parameters) > 0;
         }
 
         public Model.account_userlist GetModel(string UserID)

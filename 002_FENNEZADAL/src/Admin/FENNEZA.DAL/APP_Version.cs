@@ -53,8 +53,9 @@ namespace FENNEZA.DAL
         {
             StringBuilder builder = new StringBuilder();
             builder.Append("delete from APP_Version ");
-            builder.Append(" where Ver_ID in (" + Ver_IDlist + ")  ");
-            return (DbHelperSQL.ExecuteSql(builder.ToString()) > 0);
+            SqlParameter[] newparams;
+            builder.Append(" where Ver_ID in (" + DbHelperSQL.InParameters(Ver_IDlist, out newparams) + ")  ");
+            return (DbHelperSQL.ExecuteSql(builder.ToString(), newparams) > 0);
         }
 
         public FENNEZA.Model.APP_Version GetModel(string Ver_ID)

@@ -41,8 +41,9 @@ namespace FENNEZA.DAL
         {
             StringBuilder builder = new StringBuilder();
             builder.Append("delete from Business_Type ");
-            builder.Append(" where B_TypeID in (" + B_TypeIDlist + ")  ");
-            return (DbHelperSQL.ExecuteSql(builder.ToString()) > 0);
+            SqlParameter[] newparams;
+            builder.Append(" where B_TypeID in (" + DbHelperSQL.InParameters(B_TypeIDlist, out newparams) + ")  ");
+            return (DbHelperSQL.ExecuteSql(builder.ToString(), newparams) > 0);
         }
 
         public FENNEZA.Model.Business_Type GetModel(string B_TypeID)

@@ -16,8 +16,9 @@ namespace FENNEZA.DAL
         {
             StringBuilder builder = new StringBuilder();
             builder.Append("delete from Collection_List ");
-            builder.Append(" where Collection_ID in (" + Collection_IDlist + ")  ");
-            return (DbHelperSQL.ExecuteSql(builder.ToString()) > 0);
+            SqlParameter[] newparams;
+            builder.Append(" where Collection_ID in (" + DbHelperSQL.InParameters(Collection_IDlist, out newparams) + ")  ");
+            return (DbHelperSQL.ExecuteSql(builder.ToString(), newparams) > 0);
         }
 
         public FENNEZA.Model.Collection_List GetModel(string Collection_ID)

@@ -16,8 +16,9 @@ namespace FENNEZA.DAL
         {
             StringBuilder builder = new StringBuilder();
             builder.Append("delete from Comment_List ");
-            builder.Append(" where Comment_ID in (" + Comment_IDlist + ")  ");
-            return (DbHelperSQL.ExecuteSql(builder.ToString()) > 0);
+            SqlParameter[] newparams;
+            builder.Append(" where Comment_ID in (" + DbHelperSQL.InParameters(Comment_IDlist, out newparams) + ")  ");
+            return (DbHelperSQL.ExecuteSql(builder.ToString(), newparams) > 0);
         }
 
         public FENNEZA.Model.Comment_List GetModel(string Comment_ID)

@@ -16,8 +16,9 @@ namespace FENNEZA.DAL
         {
             StringBuilder builder = new StringBuilder();
             builder.Append("delete from FeedBack ");
-            builder.Append(" where FB_ID in (" + FB_IDlist + ")  ");
-            return (DbHelperSQL.ExecuteSql(builder.ToString()) > 0);
+            SqlParameter[] newparams;
+            builder.Append(" where FB_ID in (" + DbHelperSQL.InParameters(FB_IDlist, out newparams) + ")  ");
+            return (DbHelperSQL.ExecuteSql(builder.ToString(), newparams) > 0);
         }
 
         public FENNEZA.Model.FeedBack GetModel(string FB_ID)

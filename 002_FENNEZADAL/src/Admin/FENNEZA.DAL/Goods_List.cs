@@ -62,8 +62,9 @@ namespace FENNEZA.DAL
         {
             StringBuilder builder = new StringBuilder();
             builder.Append("delete from Goods_List ");
-            builder.Append(" where Goods_ID in (" + Goods_IDlist + ")  ");
-            return (DbHelperSQL.ExecuteSql(builder.ToString()) > 0);
+            SqlParameter[] newparams;
+            builder.Append(" where Goods_ID in (" + DbHelperSQL.InParameters(Goods_IDlist, out newparams) + ")  ");
+            return (DbHelperSQL.ExecuteSql(builder.ToString(), newparams) > 0);
         }
 
         public FENNEZA.Model.Goods_List GetModel(string Goods_ID)

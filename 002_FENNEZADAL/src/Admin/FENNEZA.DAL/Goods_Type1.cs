@@ -44,8 +44,9 @@ namespace FENNEZA.DAL
         {
             StringBuilder builder = new StringBuilder();
             builder.Append("delete from Goods_Type1 ");
-            builder.Append(" where GT1_ID in (" + GT1_IDlist + ")  ");
-            return (DbHelperSQL.ExecuteSql(builder.ToString()) > 0);
+            SqlParameter[] newparams;
+            builder.Append(" where GT1_ID in (" + DbHelperSQL.InParameters(GT1_IDlist, out newparams) + ")  ");
+            return (DbHelperSQL.ExecuteSql(builder.ToString(), newparams) > 0);
         }
 
         public FENNEZA.Model.Goods_Type1 GetModel(string GT1_ID)

@@ -44,8 +44,9 @@ namespace FENNEZA.DAL
         {
             StringBuilder builder = new StringBuilder();
             builder.Append("delete from Goods_Type2 ");
-            builder.Append(" where GT2_ID in (" + GT2_IDlist + ")  ");
-            return (DbHelperSQL.ExecuteSql(builder.ToString()) > 0);
+            SqlParameter[] newparams;
+            builder.Append(" where GT2_ID in (" + DbHelperSQL.InParameters(GT2_IDlist, out newparams) + ")  ");
+            return (DbHelperSQL.ExecuteSql(builder.ToString(), newparams) > 0);
         }
 
         public FENNEZA.Model.Goods_Type2 GetModel(string GT2_ID)

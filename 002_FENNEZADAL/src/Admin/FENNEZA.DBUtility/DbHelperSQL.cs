@@ -4,6 +4,7 @@ namespace FENNEZA.DBUtility
     using System.Configuration;
     using System.Data;
     using System.Data.SqlClient;
+    using System.Text.RegularExpressions;
 
     /// <summary>
     /// 数据访问基础类(基于SQLServer)
@@ -74,6 +75,23 @@ namespace FENNEZA.DBUtility
                     return ds;
                 }
             }
+        }
+
+        /// <summary>
+        /// 把形如 'a','b''c' 的ID列表(SQL字符串,或不带引号的 1,2)拆成参数 @ID0,@ID1...，返回 in (...) 中的参数名
+        /// </summary>
+        public static string InParameters(string idList, out SqlParameter[] cmdParms)
+        {
+            MatchCollection items = Regex.Matches(idList, "'((?:[^']|'')*)'|[^,\\s']+");
+            cmdParms = new SqlParameter[items.Count];
+            string[] names = new string[items.Count];
+            for (int i = 0; i < items.Count; i++)
+            {
+                names[i] = "@ID" + i;
+                cmdParms[i] = new SqlParameter(names[i], SqlDbType.NVarChar, 50);
+                cmdParms[i].Value = items[i].Groups[1].Success ? items[i].Groups[1].Value.Replace("''", "'") : items[i].Value;
+            }
+            return string.Join(",", names);
         }
 
         private static void PrepareCommand(SqlCommand cmd, SqlConnection conn, string cmdText, SqlParameter[] cmdParms)
