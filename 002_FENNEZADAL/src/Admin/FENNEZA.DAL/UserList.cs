@@ -271,6 +271,10 @@ namespace FENNEZA.DAL
                 return false;
             }
             FENNEZA.Model.UserList model = this.GetModel(userID);
+            if (model == null)
+            {
+                return false;
+            }
             model.Check_Code = checkCode;
             return this.Update(model);
         }
