@@ -9,7 +9,7 @@ mkdir -p run/tmp
 dotnet build stubs/SqlServer -c Release -o run/sqlserver -v q -nologo > run/sqlserver-build.log
 nohup dotnet run/sqlserver/SqlServer.dll 1433 run/FENNEZA.db db/FENNEZA.sql > run/sqlserver.log 2>&1 &
 echo $! > run/sqlserver.pid
-nohup fastcgi-mono-server4 --applications=/:"$ROOT/001_FENNEZA/src/ADMIN" --socket=tcp:127.0.0.1:9000 \
+nohup fastcgi-mono-server4 --applications=/:"$ROOT/FENNEZA.Admin" --socket=tcp:127.0.0.1:9000 \
   --logfile="$ROOT/run/fastcgi.log" --loglevels=Standard > run/fastcgi.out 2>&1 &
 echo $! > run/fastcgi.pid
 nginx -p "$ROOT/run/" -c "$ROOT/host/nginx.conf"
