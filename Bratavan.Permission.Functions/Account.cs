@@ -14,9 +14,9 @@ namespace Bratavan.Permission.Functions
         /// <param name="pwd">密码</param>
         public static Model.Ex.UserInfo Login(string userName, string pwd)
         {
-            BLL.account_userlist dal = new BLL.account_userlist();
+            BLL.account_userlist bll = new BLL.account_userlist();
 
-            Model.account_userlist user = dal.Login(userName, pwd);
+            Model.account_userlist user = bll.Login(userName, pwd);
 
             if (user == null)
             {

@@ -90,7 +90,7 @@ namespace FENNEZA.Admin
         protected void TopMenu_Click(object sender, EventArgs e)
         {
             LinkButton lb = (LinkButton)sender;
-            string nodeID = lb.Attributes["NodeID"].ToString();
+            string nodeID = lb.Attributes["NodeID"];
             Common.SelectedNodeID = nodeID;
 
             LoadSubMenu();

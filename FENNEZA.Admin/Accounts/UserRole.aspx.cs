@@ -23,7 +23,7 @@ namespace FENNEZA.Admin.Accounts
                     return "";
                 }
                 else {
-                    return Request.QueryString["UserID"].ToString();
+                    return Request.QueryString["UserID"];
                 }
             }
         }

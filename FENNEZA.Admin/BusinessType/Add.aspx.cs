@@ -40,7 +40,7 @@ namespace FENNEZA.Admin.BusinessType
 
             #region 输入数据
 
-            string B_TypeID = DBParameter.GetGuid(); ;
+            string B_TypeID = DBParameter.GetGuid();
             string B_TypeName = txtB_TypeName.Text;
 
             #endregion

@@ -22,7 +22,7 @@ namespace FENNEZA.Admin.BusinessType
                 if (Request.Params["id"] != null && Request.Params["id"].Trim() != "")
                 {
                     strid = Request.Params["id"];  //上一步页面的id
-                    string B_TypeID = (string)strid;
+                    string B_TypeID = strid;
                     ShowInfo(B_TypeID);
                 }
             }

@@ -25,7 +25,7 @@ namespace FENNEZA.Admin.CollectionList
                 if (Request.Params["id"] != null && Request.Params["id"].Trim() != "")
                 {
                     strid = Request.Params["id"];  //上一步页面的id
-                    string Collection_ID = (string)strid;
+                    string Collection_ID = strid;
                     ShowInfo(Collection_ID);
                 }
             }

@@ -29,7 +29,7 @@ namespace FENNEZA.Admin.Comment
                 if (Request.Params["id"] != null && Request.Params["id"].Trim() != "")
                 {
                     strid = Request.Params["id"];  //上一步页面的id
-                    string Comment_ID = (string)strid;
+                    string Comment_ID = strid;
                     ShowInfo(Comment_ID);
                 }
             }

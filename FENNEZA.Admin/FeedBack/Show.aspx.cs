@@ -24,7 +24,7 @@ namespace FENNEZA.Admin.FeedBack
                 if (Request.Params["id"] != null && Request.Params["id"].Trim() != "")
                 {
                     strid = Request.Params["id"];  //上一步页面的id
-                    string FB_ID = (string)strid;
+                    string FB_ID = strid;
                     ShowInfo(FB_ID);
                 }
             }

@@ -128,9 +128,9 @@ namespace FENNEZA
                 {
                     if (this.imgUpload.PostedFile.ContentLength > 0)
                     {
-                        if (imgUpload.PostedFile.ContentLength > 200 * 1024)
+                        if (imgUpload.PostedFile.ContentLength > Common.MAXIMAGESIZE)
                         {
-                            MessageBox.Show(this, string.Format("APP端显示的图片不能大于{0}K", 200));
+                            MessageBox.Show(this, string.Format("APP端显示的图片不能大于{0}K", Common.MAXIMAGESIZE / 1024));
                             return;
                         }
 

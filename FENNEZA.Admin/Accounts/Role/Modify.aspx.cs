@@ -23,7 +23,7 @@ namespace FENNEZA.Admin.Accounts.Role
                 }
                 else
                 {
-                    return Request.QueryString["roleID"].ToString();
+                    return Request.QueryString["roleID"];
                 }
             }
         }

@@ -27,7 +27,7 @@ namespace FENNEZA.Admin.Accounts.User
                     return "";
                 }
                 else {
-                    return Request.QueryString["UserID"].ToString();
+                    return Request.QueryString["UserID"];
                 }
             }
         }
