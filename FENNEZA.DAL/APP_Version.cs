@@ -84,7 +84,7 @@ namespace FENNEZA.DAL
                 }
                 if ((row["APP_Type"] != null) && (row["APP_Type"].ToString() != ""))
                 {
-                    model.APP_Type = new int?(int.Parse(row["APP_Type"].ToString()));
+                    model.APP_Type = int.Parse(row["APP_Type"].ToString());
                 }
                 if (row["DownLoad_Path"] != null)
                 {
@@ -92,11 +92,11 @@ namespace FENNEZA.DAL
                 }
                 if ((row["Created_Date"] != null) && (row["Created_Date"].ToString() != ""))
                 {
-                    model.Created_Date = new DateTime?(DateTime.Parse(row["Created_Date"].ToString()));
+                    model.Created_Date = DateTime.Parse(row["Created_Date"].ToString());
                 }
                 if ((row["NewVersion"] != null) && (row["NewVersion"].ToString() != ""))
                 {
-                    model.NewVersion = new int?(int.Parse(row["NewVersion"].ToString()));
+                    model.NewVersion = int.Parse(row["NewVersion"].ToString());
                 }
             }
             return model;

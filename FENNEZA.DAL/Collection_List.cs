@@ -47,7 +47,7 @@ namespace FENNEZA.DAL
                 }
                 if ((row["CollectionType"] != null) && (row["CollectionType"].ToString() != ""))
                 {
-                    model.CollectionType = new int?(int.Parse(row["CollectionType"].ToString()));
+                    model.CollectionType = int.Parse(row["CollectionType"].ToString());
                 }
                 if (row["CollectionTo"] != null)
                 {
@@ -55,7 +55,7 @@ namespace FENNEZA.DAL
                 }
                 if ((row["Collection_Date"] != null) && (row["Collection_Date"].ToString() != ""))
                 {
-                    model.Collection_Date = new DateTime?(DateTime.Parse(row["Collection_Date"].ToString()));
+                    model.Collection_Date = DateTime.Parse(row["Collection_Date"].ToString());
                 }
             }
             return model;

@@ -51,15 +51,15 @@ namespace FENNEZA.DAL
                 }
                 if ((row["ScoreValue"] != null) && (row["ScoreValue"].ToString() != ""))
                 {
-                    model.ScoreValue = new decimal?(decimal.Parse(row["ScoreValue"].ToString()));
+                    model.ScoreValue = decimal.Parse(row["ScoreValue"].ToString());
                 }
                 if ((row["Comment_Type"] != null) && (row["Comment_Type"].ToString() != ""))
                 {
-                    model.Comment_Type = new int?(int.Parse(row["Comment_Type"].ToString()));
+                    model.Comment_Type = int.Parse(row["Comment_Type"].ToString());
                 }
                 if ((row["Comment_Date"] != null) && (row["Comment_Date"].ToString() != ""))
                 {
-                    model.Comment_Date = new DateTime?(DateTime.Parse(row["Comment_Date"].ToString()));
+                    model.Comment_Date = DateTime.Parse(row["Comment_Date"].ToString());
                 }
                 if (row["CommentTo"] != null)
                 {
@@ -71,7 +71,7 @@ namespace FENNEZA.DAL
                 }
                 if ((row["Reply_Date"] != null) && (row["Reply_Date"].ToString() != ""))
                 {
-                    model.Reply_Date = new DateTime?(DateTime.Parse(row["Reply_Date"].ToString()));
+                    model.Reply_Date = DateTime.Parse(row["Reply_Date"].ToString());
                 }
             }
             return model;

@@ -51,7 +51,7 @@ namespace FENNEZA.DAL
                 }
                 if ((row["FB_Date"] != null) && (row["FB_Date"].ToString() != ""))
                 {
-                    model.FB_Date = new DateTime?(DateTime.Parse(row["FB_Date"].ToString()));
+                    model.FB_Date = DateTime.Parse(row["FB_Date"].ToString());
                 }
             }
             return model;

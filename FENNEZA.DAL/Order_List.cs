@@ -55,11 +55,11 @@ namespace FENNEZA.DAL
                 }
                 if ((row["Created_Date"] != null) && (row["Created_Date"].ToString() != ""))
                 {
-                    model.Created_Date = new DateTime?(DateTime.Parse(row["Created_Date"].ToString()));
+                    model.Created_Date = DateTime.Parse(row["Created_Date"].ToString());
                 }
                 if ((row["Delivery_Type"] != null) && (row["Delivery_Type"].ToString() != ""))
                 {
-                    model.Delivery_Type = new int?(int.Parse(row["Delivery_Type"].ToString()));
+                    model.Delivery_Type = int.Parse(row["Delivery_Type"].ToString());
                 }
                 if (row["Delivery_Name"] != null)
                 {
@@ -75,51 +75,51 @@ namespace FENNEZA.DAL
                 }
                 if ((row["Receive_PreReceiveDateTimeFrom"] != null) && (row["Receive_PreReceiveDateTimeFrom"].ToString() != ""))
                 {
-                    model.Receive_PreReceiveDateTimeFrom = new DateTime?(DateTime.Parse(row["Receive_PreReceiveDateTimeFrom"].ToString()));
+                    model.Receive_PreReceiveDateTimeFrom = DateTime.Parse(row["Receive_PreReceiveDateTimeFrom"].ToString());
                 }
                 if ((row["Receive_PreReceiveDateTimeTo"] != null) && (row["Receive_PreReceiveDateTimeTo"].ToString() != ""))
                 {
-                    model.Receive_PreReceiveDateTimeTo = new DateTime?(DateTime.Parse(row["Receive_PreReceiveDateTimeTo"].ToString()));
+                    model.Receive_PreReceiveDateTimeTo = DateTime.Parse(row["Receive_PreReceiveDateTimeTo"].ToString());
                 }
                 if ((row["Vender_GetGoodsDateFrom"] != null) && (row["Vender_GetGoodsDateFrom"].ToString() != ""))
                 {
-                    model.Vender_GetGoodsDateFrom = new DateTime?(DateTime.Parse(row["Vender_GetGoodsDateFrom"].ToString()));
+                    model.Vender_GetGoodsDateFrom = DateTime.Parse(row["Vender_GetGoodsDateFrom"].ToString());
                 }
                 if ((row["Vender_GetGoodsDateTo"] != null) && (row["Vender_GetGoodsDateTo"].ToString() != ""))
                 {
-                    model.Vender_GetGoodsDateTo = new DateTime?(DateTime.Parse(row["Vender_GetGoodsDateTo"].ToString()));
+                    model.Vender_GetGoodsDateTo = DateTime.Parse(row["Vender_GetGoodsDateTo"].ToString());
                 }
                 if ((row["Pay_Type"] != null) && (row["Pay_Type"].ToString() != ""))
                 {
-                    model.Pay_Type = new int?(int.Parse(row["Pay_Type"].ToString()));
+                    model.Pay_Type = int.Parse(row["Pay_Type"].ToString());
                 }
                 if ((row["Pay_Status"] != null) && (row["Pay_Status"].ToString() != ""))
                 {
-                    model.Pay_Status = new int?(int.Parse(row["Pay_Status"].ToString()));
+                    model.Pay_Status = int.Parse(row["Pay_Status"].ToString());
                 }
                 if ((row["Order_Status"] != null) && (row["Order_Status"].ToString() != ""))
                 {
-                    model.Order_Status = new int?(int.Parse(row["Order_Status"].ToString()));
+                    model.Order_Status = int.Parse(row["Order_Status"].ToString());
                 }
                 if ((row["Goods_Money"] != null) && (row["Goods_Money"].ToString() != ""))
                 {
-                    model.Goods_Money = new decimal?(decimal.Parse(row["Goods_Money"].ToString()));
+                    model.Goods_Money = decimal.Parse(row["Goods_Money"].ToString());
                 }
                 if ((row["Delivery_Money"] != null) && (row["Delivery_Money"].ToString() != ""))
                 {
-                    model.Delivery_Money = new decimal?(decimal.Parse(row["Delivery_Money"].ToString()));
+                    model.Delivery_Money = decimal.Parse(row["Delivery_Money"].ToString());
                 }
                 if ((row["Pay_Date"] != null) && (row["Pay_Date"].ToString() != ""))
                 {
-                    model.Pay_Date = new DateTime?(DateTime.Parse(row["Pay_Date"].ToString()));
+                    model.Pay_Date = DateTime.Parse(row["Pay_Date"].ToString());
                 }
                 if ((row["Receive_Date"] != null) && (row["Receive_Date"].ToString() != ""))
                 {
-                    model.Receive_Date = new DateTime?(DateTime.Parse(row["Receive_Date"].ToString()));
+                    model.Receive_Date = DateTime.Parse(row["Receive_Date"].ToString());
                 }
                 if ((row["Closed_Date"] != null) && (row["Closed_Date"].ToString() != ""))
                 {
-                    model.Closed_Date = new DateTime?(DateTime.Parse(row["Closed_Date"].ToString()));
+                    model.Closed_Date = DateTime.Parse(row["Closed_Date"].ToString());
                 }
             }
             return model;

@@ -100,62 +100,61 @@ namespace FENNEZA.DAL
             builder.Append(" where TR_ID=@TR_ID ");
             SqlParameter[] parameterValue = new SqlParameter[] { new SqlParameter("@TR_ID", SqlDbType.NVarChar, 50) };
             parameterValue[0].Value = TR_ID;
-            FENNEZA.Model.Transaction_records model = new FENNEZA.Model.Transaction_records();
             DataSet set = DbHelperSQL.Query(builder.ToString(), parameterValue);
             return ((set.Tables[0].Rows.Count <= 0) ? null : this.DataRowToModel(set.Tables[0].Rows[0]));
         }
 
         public FENNEZA.Model.Transaction_records DataRowToModel(DataRow row)
         {
-            FENNEZA.Model.Transaction_records records = new FENNEZA.Model.Transaction_records();
+            FENNEZA.Model.Transaction_records model = new FENNEZA.Model.Transaction_records();
             if (row != null)
             {
                 if (row["TR_ID"] != null)
                 {
-                    records.TR_ID = row["TR_ID"].ToString();
+                    model.TR_ID = row["TR_ID"].ToString();
                 }
                 if (row["User_ID"] != null)
                 {
-                    records.User_ID = row["User_ID"].ToString();
+                    model.User_ID = row["User_ID"].ToString();
                 }
                 if (row["Tr_code"] != null)
                 {
-                    records.Tr_code = row["Tr_code"].ToString();
+                    model.Tr_code = row["Tr_code"].ToString();
                 }
                 if ((row["Tr_Money"] != null) && (row["Tr_Money"].ToString() != ""))
                 {
-                    records.Tr_Money = new decimal?(decimal.Parse(row["Tr_Money"].ToString()));
+                    model.Tr_Money = decimal.Parse(row["Tr_Money"].ToString());
                 }
                 if ((row["Tr_State"] != null) && (row["Tr_State"].ToString() != ""))
                 {
-                    records.Tr_State = new int?(int.Parse(row["Tr_State"].ToString()));
+                    model.Tr_State = int.Parse(row["Tr_State"].ToString());
                 }
                 if (row["TradeName"] != null)
                 {
-                    records.TradeName = row["TradeName"].ToString();
+                    model.TradeName = row["TradeName"].ToString();
                 }
                 if (row["TradeNo"] != null)
                 {
-                    records.TradeNo = row["TradeNo"].ToString();
+                    model.TradeNo = row["TradeNo"].ToString();
                 }
                 if (row["TradeStatus"] != null)
                 {
-                    records.TradeStatus = row["TradeStatus"].ToString();
+                    model.TradeStatus = row["TradeStatus"].ToString();
                 }
                 if ((row["Created_Date"] != null) && (row["Created_Date"].ToString() != ""))
                 {
-                    records.Created_Date = new DateTime?(DateTime.Parse(row["Created_Date"].ToString()));
+                    model.Created_Date = DateTime.Parse(row["Created_Date"].ToString());
                 }
                 if ((row["Update_Date"] != null) && (row["Update_Date"].ToString() != ""))
                 {
-                    records.Update_Date = new DateTime?(DateTime.Parse(row["Update_Date"].ToString()));
+                    model.Update_Date = DateTime.Parse(row["Update_Date"].ToString());
                 }
                 if (row["OrderNumber"] != null)
                 {
-                    records.OrderNumber = row["OrderNumber"].ToString();
+                    model.OrderNumber = row["OrderNumber"].ToString();
                 }
             }
-            return records;
+            return model;
         }
 
         public DataSet GetList(string strWhere)

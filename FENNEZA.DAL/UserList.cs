@@ -106,70 +106,69 @@ namespace FENNEZA.DAL
             builder.Append(" where User_ID=@User_ID ");
             SqlParameter[] parameterValue = new SqlParameter[] { new SqlParameter("@User_ID", SqlDbType.NVarChar, 50) };
             parameterValue[0].Value = User_ID;
-            FENNEZA.Model.UserList model = new FENNEZA.Model.UserList();
             DataSet set = DbHelperSQL.Query(builder.ToString(), parameterValue);
             return ((set.Tables[0].Rows.Count <= 0) ? null : this.DataRowToModel(set.Tables[0].Rows[0]));
         }
 
         public FENNEZA.Model.UserList DataRowToModel(DataRow row)
         {
-            FENNEZA.Model.UserList list = new FENNEZA.Model.UserList();
+            FENNEZA.Model.UserList model = new FENNEZA.Model.UserList();
             if (row != null)
             {
                 if (row["User_ID"] != null)
                 {
-                    list.User_ID = row["User_ID"].ToString();
+                    model.User_ID = row["User_ID"].ToString();
                 }
                 if (row["User_Name"] != null)
                 {
-                    list.User_Name = row["User_Name"].ToString();
+                    model.User_Name = row["User_Name"].ToString();
                 }
                 if (row["User_Phone"] != null)
                 {
-                    list.User_Phone = row["User_Phone"].ToString();
+                    model.User_Phone = row["User_Phone"].ToString();
                 }
                 if (row["User_Email"] != null)
                 {
-                    list.User_Email = row["User_Email"].ToString();
+                    model.User_Email = row["User_Email"].ToString();
                 }
                 if (row["User_Pwd"] != null)
                 {
-                    list.User_Pwd = row["User_Pwd"].ToString();
+                    model.User_Pwd = row["User_Pwd"].ToString();
                 }
                 if (row["Check_Code"] != null)
                 {
-                    list.Check_Code = row["Check_Code"].ToString();
+                    model.Check_Code = row["Check_Code"].ToString();
                 }
                 if (row["User_TrueName"] != null)
                 {
-                    list.User_TrueName = row["User_TrueName"].ToString();
+                    model.User_TrueName = row["User_TrueName"].ToString();
                 }
                 if ((row["User_Sex"] != null) && (row["User_Sex"].ToString() != ""))
                 {
-                    list.User_Sex = new int?(int.Parse(row["User_Sex"].ToString()));
+                    model.User_Sex = int.Parse(row["User_Sex"].ToString());
                 }
                 if (row["User_Address"] != null)
                 {
-                    list.User_Address = row["User_Address"].ToString();
+                    model.User_Address = row["User_Address"].ToString();
                 }
                 if (row["User_Image"] != null)
                 {
-                    list.User_Image = row["User_Image"].ToString();
+                    model.User_Image = row["User_Image"].ToString();
                 }
                 if ((row["User_Money"] != null) && (row["User_Money"].ToString() != ""))
                 {
-                    list.User_Money = new int?(int.Parse(row["User_Money"].ToString()));
+                    model.User_Money = int.Parse(row["User_Money"].ToString());
                 }
                 if ((row["Created_Date"] != null) && (row["Created_Date"].ToString() != ""))
                 {
-                    list.Created_Date = new DateTime?(DateTime.Parse(row["Created_Date"].ToString()));
+                    model.Created_Date = DateTime.Parse(row["Created_Date"].ToString());
                 }
                 if ((row["Login_Date"] != null) && (row["Login_Date"].ToString() != ""))
                 {
-                    list.Login_Date = new DateTime?(DateTime.Parse(row["Login_Date"].ToString()));
+                    model.Login_Date = DateTime.Parse(row["Login_Date"].ToString());
                 }
             }
-            return list;
+            return model;
         }
 
         public DataSet GetList(string strWhere)

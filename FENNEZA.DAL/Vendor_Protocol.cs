@@ -66,7 +66,7 @@ namespace FENNEZA.DAL
                 }
                 if ((row["Updated_Date"] != null) && (row["Updated_Date"].ToString() != ""))
                 {
-                    model.Updated_Date = new DateTime?(DateTime.Parse(row["Updated_Date"].ToString()));
+                    model.Updated_Date = DateTime.Parse(row["Updated_Date"].ToString());
                 }
             }
             return model;
