@@ -60,7 +60,7 @@ sealed class Session
 
     static byte[] Answer(byte type, byte[] msg)
     {
-        var w = new W();
+        var w = new TokenWriter();
         try
         {
             if (type == 0x01) Batch(msg, w);
@@ -70,7 +70,7 @@ sealed class Session
         }
         catch (Exception e)
         {
-            w = new W();
+            w = new TokenWriter();
             Error(w, e);
             Done(w, 0xFD, 0x02, 0, 0);
         }
@@ -116,43 +116,43 @@ sealed class Session
     void Login(byte[] m)   // any user name and password are accepted
     {
         int want = BitConverter.ToInt32(m, 8), size = want >= 512 && want <= 32767 ? want : 4096;
-        var w = new W();
-        var env = new W(); env.U8(7); env.U8(5); env.Bytes(Sql.Collation); env.U8(0); w.Token(0xE3, env);
-        env = new W(); env.U8(4); env.BVar(size.ToString()); env.BVar(packetSize.ToString()); w.Token(0xE3, env);
-        var ack = new W(); ack.U8(1); ack.Bytes(new byte[] { 0x74, 0, 0, 4 }); ack.BVar("Microsoft SQL Server"); ack.Bytes(new byte[] { 15, 0, 0x07, 0xD0 });
+        var w = new TokenWriter();
+        var env = new TokenWriter(); env.U8(7); env.U8(5); env.Bytes(Sql.Collation); env.U8(0); w.Token(0xE3, env);
+        env = new TokenWriter(); env.U8(4); env.BVar(size.ToString()); env.BVar(packetSize.ToString()); w.Token(0xE3, env);
+        var ack = new TokenWriter(); ack.U8(1); ack.Bytes(new byte[] { 0x74, 0, 0, 4 }); ack.BVar("Microsoft SQL Server"); ack.Bytes(new byte[] { 15, 0, 0x07, 0xD0 });
         w.Token(0xAD, ack);
         Done(w, 0xFD, 0, 0, 0);
         Send(w.ToArray());
         packetSize = size;
     }
 
-    static void Batch(byte[] m, W w)
+    static void Batch(byte[] m, TokenWriter w)
     {
         int start = BitConverter.ToInt32(m, 0);   // skip ALL_HEADERS; UCS-2 text follows
-        Exec(w, Encoding.Unicode.GetString(m, start, m.Length - start), new List<(string, object)>(), false);
+        Exec(w, Encoding.Unicode.GetString(m, start, m.Length - start), new List<(string Name, object Value)>(), false);
     }
 
-    static void Rpc(byte[] m, W w)
+    static void Rpc(byte[] m, TokenWriter w)
     {
-        var r = new R(m) { Pos = BitConverter.ToInt32(m, 0) };
+        var r = new RequestReader(m) { Pos = BitConverter.ToInt32(m, 0) };
         int nameLen = r.U16();
         string proc = nameLen == 0xFFFF ? "#" + r.U16() : r.Ucs(nameLen);
         if (proc != "#10" && !proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
             throw new NotSupportedException("the stand-in runs only sp_executesql, not " + proc);
         r.U16();   // option flags
-        var ps = new List<(string, object)>();
+        var ps = new List<(string Name, object Value)>();
         while (r.Pos < m.Length)
         {
             string name = r.Ucs(r.U8());
             r.U8();   // status byte (output parameters are not supported)
             ps.Add((name, r.Value()));
         }
-        Exec(w, (string)ps[0].Item2, ps.Skip(2).ToList(), true);   // statement, declarations, then the values
+        Exec(w, (string)ps[0].Value, ps.Skip(2).ToList(), true);   // statement, declarations, then the values
     }
 
     // Runs the SQL and writes per statement COLMETADATA + ROWs (queries), then DONE (batch) or DONEINPROC (RPC)
     // with the row count; DML counts only once, with curcmd 0xC3. An error ends the reply with ERROR.
-    static void Exec(W w, string sql, List<(string, object)> ps, bool rpc)
+    static void Exec(TokenWriter w, string sql, List<(string Name, object Value)> ps, bool rpc)
     {
         var results = new List<Sql.Result>();
         Exception err = null;
@@ -177,20 +177,20 @@ sealed class Session
         Done(w, 0xFE, err != null ? 0x02 : 0, 0xE0, 0);    // DONEPROC
     }
 
-    static void Done(W w, int token, int status, int cmd, long count) { w.U8(token); w.U16(status); w.U16(cmd); w.I64(count); }
+    static void Done(TokenWriter w, int token, int status, int cmd, long count) { w.U8(token); w.U16(status); w.U16(cmd); w.I64(count); }
 
-    static void Error(W w, Exception e)   // class 16: the client throws SqlException, the connection stays usable
+    static void Error(TokenWriter w, Exception e)   // class 16: the client throws SqlException, the connection stays usable
     {
         string msg = e.Message.Length > 4000 ? e.Message.Substring(0, 4000) : e.Message;
-        var b = new W();
-        b.I32(e is SqliteException { SqliteExtendedErrorCode: 1555 or 2067 } ? 2627 : 50000);   // 2627: unique key violated
+        var b = new TokenWriter();
+        b.I32(e is SqliteException { SqliteExtendedErrorCode: SQLitePCL.raw.SQLITE_CONSTRAINT_PRIMARYKEY or SQLitePCL.raw.SQLITE_CONSTRAINT_UNIQUE } ? 2627 : 50000);   // 2627: unique key violated
         b.U8(1); b.U8(16);   // state, class
         b.UsVar(msg); b.BVar("SqlServerStandIn"); b.BVar(""); b.I32(1);
         w.Token(0xAA, b);
     }
 }
 
-sealed class W   // little-endian token writer
+sealed class TokenWriter   // little-endian token writer
 {
     readonly MemoryStream m = new MemoryStream();
     public void U8(int v) => m.WriteByte((byte)v);
@@ -201,15 +201,15 @@ sealed class W   // little-endian token writer
     public void Bytes(byte[] b) => m.Write(b, 0, b.Length);
     public void BVar(string s) { U8(s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
     public void UsVar(string s) { U16(s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
-    public void Token(int token, W body) { var b = body.ToArray(); U8(token); U16(b.Length); Bytes(b); }
+    public void Token(int token, TokenWriter body) { var b = body.ToArray(); U8(token); U16(b.Length); Bytes(b); }
     public byte[] ToArray() => m.ToArray();
 }
 
-sealed class R   // request reader
+sealed class RequestReader   // request reader
 {
     readonly byte[] b;
     public int Pos;
-    public R(byte[] bytes) { b = bytes; }
+    public RequestReader(byte[] bytes) { b = bytes; }
     public int U8() => b[Pos++];
     public int U16() { Pos += 2; return b[Pos - 2] | b[Pos - 1] << 8; }
     public int I32() { Pos += 4; return BitConverter.ToInt32(b, Pos - 4); }

@@ -162,7 +162,7 @@ static class Sql
     // COLMETADATA and ROW tokens for one result set.
     public static byte[] Encode(Result r)
     {
-        var w = new W();
+        var w = new TokenWriter();
         int n = r.Names.Length;
         var kinds = new char[n];
         var scales = new int[n];
@@ -192,7 +192,7 @@ static class Sql
         return w.ToArray();
     }
 
-    static void Cell(W w, char k, int scale, object v)
+    static void Cell(TokenWriter w, char k, int scale, object v)
     {
         DateTime? dt = k == 't' && v != null ? Date(v) : null;
         if (v == null || (k == 't' && dt == null))
@@ -213,9 +213,9 @@ static class Sql
                 w.U8(17); w.U8(x < 0 ? 0 : 1); w.Bytes(mag);
                 break;
             case 't':   // days since 1900-01-01, then 1/300 s since midnight
-                long tk = (long)Math.Round((dt.Value - new DateTime(1900, 1, 1)).Ticks * 3 / 100000.0), day = 300 * 86400;
-                int days = (int)Math.Floor(tk / (double)day);
-                w.U8(8); w.I32(days); w.I32((int)(tk - days * day));
+                long ticks = (long)Math.Round((dt.Value - new DateTime(1900, 1, 1)).Ticks * 3 / 100000.0), ticksPerDay = 300 * 86400;
+                int days = (int)Math.Floor(ticks / (double)ticksPerDay);
+                w.U8(8); w.I32(days); w.I32((int)(ticks - days * ticksPerDay));
                 break;
             case 's': var u = Encoding.Unicode.GetBytes(Str(v)); w.U16(u.Length); w.Bytes(u); break;
             default:    // PLP: total length, one chunk, terminator
