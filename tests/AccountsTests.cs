@@ -8,7 +8,7 @@ using static FENNEZA.Tests.Browser;
 
 namespace FENNEZA.Tests
 {
-    /// <summary>Jobs 1-12: sign-in, home and menus, sign-out, operators, own profile and password, roles.</summary>
+    /// <summary>Sign-in, home and menus, sign-out, operators, own profile and password, roles.</summary>
     public class AccountsTests
     {
         private static Dictionary<string, string> UserFields(string name, string pwd, string trueName, string sex, string phone, string email)

@@ -7,7 +7,7 @@ using static FENNEZA.Tests.Browser;
 
 namespace FENNEZA.Tests
 {
-    /// <summary>Jobs 18-24: the business data pages. Rows the mobile app writes are inserted here, then handled through the pages.</summary>
+    /// <summary>The business data pages. Rows the mobile app writes are inserted here, then handled through the pages.</summary>
     public class BusinessDataTests
     {
         /// <summary>Inserts two rows (values lists), the first the search finds, the second not.</summary>

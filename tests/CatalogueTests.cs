@@ -7,7 +7,7 @@ using static FENNEZA.Tests.Browser;
 
 namespace FENNEZA.Tests
 {
-    /// <summary>The catalogue pages (jobs 14-17): business types, two levels of categories, goods.</summary>
+    /// <summary>The catalogue pages: business types, two levels of categories, goods.</summary>
     public class CatalogueTests
     {
         private static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==");
